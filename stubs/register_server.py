@@ -53,8 +53,9 @@ def main():
         def log_message(self, format, *args):
             pass
 
+    server = HTTPServer(("127.0.0.1", args.port), Handler)
     print("registration server stand-in on 127.0.0.1:%d" % args.port, flush=True)
-    HTTPServer(("127.0.0.1", args.port), Handler).serve_forever()
+    server.serve_forever()
 
 
 if __name__ == "__main__":
