@@ -49,7 +49,7 @@ namespace TRUSTWIPE
             logger += "URL: " + settings.RegisterUrl + Environment.NewLine;
             try
             {
-                var web = (HttpWebRequest)WebRequest.Create(settings.RegisterUrl);
+                WebRequest web = WebRequest.Create(settings.RegisterUrl);
                 web.Method = "POST";
                 web.ContentType = "application/json";
                 using (Stream body = web.GetRequestStream())
