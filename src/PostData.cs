@@ -56,7 +56,7 @@ namespace TRUSTWIPE
   public class QrCode
   {
     /// <summary>
-    /// // QR Code バージョン
+    /// QR Code バージョン
     /// </summary>
     [DataMember]
     public string dv { get; set; }
